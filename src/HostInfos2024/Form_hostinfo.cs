@@ -35,7 +35,7 @@ namespace HostInfos2024
 			////set controls according to settings
 			switch (Services.get_host())
 			{
-				case Services.Host_Type.Server:
+				case Services.Host_Type.Host_Server:
 					// Setting Checked raises On_RadioButtonHostType_CheckedChanged, because the
 					// designer leaves both buttons unchecked. That handler marks the host info as
 					// valid with img_ok.
@@ -43,8 +43,7 @@ namespace HostInfos2024
 					Update_Criteria(false);
 					break;
 					
-				case Services.Host_Type.Workstation:
-				case Services.Host_Type.Workstation_VM:
+				case Services.Host_Type.Host_Workstation:
 					radioButton_standalone_workstation.Checked = true;
 					Update_Criteria(true);
 					break;

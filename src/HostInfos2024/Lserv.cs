@@ -2,20 +2,20 @@ using System;
 using System.Runtime.InteropServices;
 using System.Globalization;
 
-namespace HostInfos2024
+namespace Lserv
 {
+    public enum Lock_Criteria_Type
+    {
+        Field_Disk_Id = 0,
+        Field_Hostname,
+        Field_Eternet_Adress,
+        Field_Hard_Disk_Serial,
+        Field_Cpu_Info,
+        Field_Uuid
+    }
+
     public static class Lserv
     {
-        public enum Lock_Criteria_Type
-        {
-            Field_Disk_Id = 0,
-            Field_Hostname,
-            Field_Eternet_Adress,
-            Field_Hard_Disk_Serial,
-            Field_Cpu_Info,
-            Field_Uuid
-        }
-
         const int c_rmsw_success = 0;
         const int c_buffer_size = 100;
 
