@@ -6,6 +6,5 @@ cd "$(dirname "$0")"
 dotnet build tests/HostInfos2024.Tests/HostInfos2024.Tests.csproj -nologo -v quiet
 
 # The licensing library stand-in goes beside HostInfos2024.exe and the test assembly.
-for out in src/HostInfos2024/bin/Debug/net48 tests/HostInfos2024.Tests/bin/Debug/net48; do
-    gcc -shared -fPIC -O2 -Wall -o "$out/liblserv.so" stubs/lserv.c
-done
+gcc -shared -fPIC -O2 -Wall -o src/HostInfos2024/bin/Debug/net48/liblserv.so stubs/lserv.c
+cp src/HostInfos2024/bin/Debug/net48/liblserv.so tests/HostInfos2024.Tests/bin/Debug/net48/

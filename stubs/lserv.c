@@ -62,26 +62,23 @@ static void read_disk_id(char *out)
     snprintf(out, VALUE_SIZE, "0x%X", (unsigned)(fsid ^ (fsid >> 32)));
 }
 
-static void read_ethernet(char *out)
+/* The first entry of a /sys folder, in name order, whose file holds a value that accept takes
+   (after normalizing it in place); empty when none does. */
+static void read_first_entry(const char *folder, const char *file, int (*accept)(const char *entry, char *value),
+                             char *out)
 {
     struct dirent **entries;
-    int count = scandir("/sys/class/net", &entries, skip_dot_entries, alphasort);
+    int count = scandir(folder, &entries, skip_dot_entries, alphasort);
     out[0] = '\0';
 
     for (int i = 0; i < count; i++)
     {
-        if (out[0] == '\0' && strcmp(entries[i]->d_name, "lo") != 0)
+        if (out[0] == '\0')
         {
-            char path[300], address[VALUE_SIZE];
-            snprintf(path, sizeof path, "/sys/class/net/%s/address", entries[i]->d_name);
-            read_first_line(path, address);
-
-            size_t length = 0;
-            for (const char *c = address; *c; c++)
-                if (isxdigit((unsigned char)*c))
-                    out[length++] = (char)toupper((unsigned char)*c);
-            out[length] = '\0';
-            if (length != 12)
+            char path[300];
+            snprintf(path, sizeof path, "%s/%s/%s", folder, entries[i]->d_name, file);
+            read_first_line(path, out);
+            if (!accept(entries[i]->d_name, out))
                 out[0] = '\0';
         }
         free(entries[i]);
@@ -90,24 +87,23 @@ static void read_ethernet(char *out)
         free(entries);
 }
 
-static void read_hd_serial(char *out)
+/* A non-loopback interface's MAC address, as 12 uppercase hex digits. */
+static int accept_ethernet(const char *interface, char *address)
 {
-    struct dirent **entries;
-    int count = scandir("/sys/block", &entries, skip_dot_entries, alphasort);
-    out[0] = '\0';
+    size_t length = 0;
+    if (strcmp(interface, "lo") == 0)
+        return 0;
+    for (const char *c = address; *c; c++)
+        if (isxdigit((unsigned char)*c))
+            address[length++] = (char)toupper((unsigned char)*c);
+    address[length] = '\0';
+    return length == 12;
+}
 
-    for (int i = 0; i < count; i++)
-    {
-        if (out[0] == '\0')
-        {
-            char path[300];
-            snprintf(path, sizeof path, "/sys/block/%s/device/serial", entries[i]->d_name);
-            read_first_line(path, out);
-        }
-        free(entries[i]);
-    }
-    if (count >= 0)
-        free(entries);
+static int accept_any(const char *entry, char *value)
+{
+    (void)entry; (void)value;
+    return 1;
 }
 
 static void read_cpu_info(char *out)
@@ -208,8 +204,8 @@ int initialize_machine_id(void)
     if (gethostname(machine_values[1], VALUE_SIZE) != 0)
         machine_values[1][0] = '\0';
     machine_values[1][VALUE_SIZE - 1] = '\0';
-    read_ethernet(machine_values[2]);
-    read_hd_serial(machine_values[3]);
+    read_first_entry("/sys/class/net", "address", accept_ethernet, machine_values[2]);
+    read_first_entry("/sys/block", "device/serial", accept_any, machine_values[3]);
     read_cpu_info(machine_values[4]);
     read_uuid(machine_values[5]);
     return 0;
