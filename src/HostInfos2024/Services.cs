@@ -79,9 +79,11 @@ namespace HostInfos2024
         public static void capture_snapshot(Form_hostinfo form, string png_file)
         {
             // The bitmap takes the form's full bounds, so the PNG includes the window frame.
-            Bitmap bitmap = new Bitmap(form.Bounds.Width, form.Bounds.Height);
-            form.DrawToBitmap(bitmap, new Rectangle(0, 0, form.Width, form.Height));
-            bitmap.Save(png_file, ImageFormat.Png);
+            using (Bitmap bitmap = new Bitmap(form.Bounds.Width, form.Bounds.Height))
+            {
+                form.DrawToBitmap(bitmap, new Rectangle(0, 0, form.Width, form.Height));
+                bitmap.Save(png_file, ImageFormat.Png);
+            }
         }
 
         public static string to_url_http(Dictionary<string, string> infos)
@@ -167,7 +169,7 @@ namespace HostInfos2024
                 // Keys are emitted in sorted order under each group heading.
                 foreach (string key in keys)
                 {
-                    if (key.IndexOf(group + "_") != -1)
+                    if (key.StartsWith(group + "_"))
                     {
                         var trp = doc.CreateElement("tr");
                         table.AppendChild(trp);
@@ -205,7 +207,7 @@ namespace HostInfos2024
             {
                 img.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                 // https://developer.mozilla.org/en-US/docs/Web/HTTP/Basics_of_HTTP/Data_URIs
-                obj.SetAttribute("src", "data: image / png; base64," + Convert.ToBase64String(ms.ToArray()));
+                obj.SetAttribute("src", "data:image/png;base64," + Convert.ToBase64String(ms.ToArray()));
             }
 
             return doc.InnerXml;

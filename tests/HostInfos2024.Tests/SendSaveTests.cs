@@ -88,7 +88,7 @@ namespace HostInfos2024.Tests
                     Assert.Equal(new[] { "Host", "Host_Type", "Identity", "Identity_Country", "Identity_Name", "Lock", "Lock_Code" }, prompts);
                     Assert.Contains("<td>&lt;b&gt;Ann &amp; Bob&lt;/b&gt;</td>", page);
 
-                    var base64 = Regex.Match(page, "<img alt=\"Screenshot\" src=\"data: image / png; base64,([^\"]+)\"").Groups[1].Value;
+                    var base64 = Regex.Match(page, "<img alt=\"Screenshot\" src=\"data:image/png;base64,([^\"]+)\"").Groups[1].Value;
                     using (var image = new Bitmap(new MemoryStream(Convert.FromBase64String(base64))))
                     {
                         Assert.Equal(form.Bounds.Size, image.Size);
